@@ -6,9 +6,18 @@ public partial class Battle : MonoBehaviour
 {
 
     /// <summary>
-    /// Start and End bracket the battle around the alternating Player and Opponent turns.
+    /// Start and End bracket the battle around the alternating Player and Opponent turns. The druid
+    /// asks in DruidRiddle, and OpponentAttacked waits for Next before the troll answers.
     /// </summary>
-    public enum Turn {Player, Opponent, Start, End};
+    public enum Turn {Player, Opponent, Start, End, DruidRiddle, OpponentAttacked};
+    /// <summary>
+    /// In the order of MainMenu.Warrior, whose values MainMenu passes to InitializeClass.
+    /// </summary>
+    public enum PlayerClass {Paladin, Cleric, Mage, Rogue, Champion};
+    /// <summary>
+    /// One value per entry of trollNames, trollHealth and trollAttackProbs, in their order.
+    /// </summary>
+    public enum TrollClass {Troll, Stubborn, Ignorant, Rabid, Popular, Intellectual, Monstrous, Warlord, Assassin};
 
     public Turn turn;
     public Sound sound;
@@ -140,4 +149,321 @@ public partial class Battle : MonoBehaviour
     private string[] rangerAttacks = {"A Social Justice Ranger assists from afar.", "A Social Justice Ranger strikes with a nod and a tip of the hat.", "A Social Justice Ranger has your back.", "A Social Justice Ranger snipes from range.",
     "A Social Justice Ranger takes the shot.", "A Social Justice Ranger spots an opportunity.", "A Social Justice Ranger rushes to your aid.", "A Social Justice Ranger joins the fight.", "A Social Justice Ranger lends a hand."};
     private string[] necromessage = {"A Social Justice Necromancer raises a skeleton army. You've been resurrected!", "A Social Justice Necromancer resurrects you back into the spotlight!", "A Social Justice Necromancer makes you relevant once more!", "A Social Justice Necromancer summons you back into the conflict!"};
+
+    /// <summary>
+    /// Attack rows sit buttonSpacing apart from y -77, where MainMenu's cursor points.
+    /// </summary>
+    void InitializeAttackButton(int i)
+    {
+        attackButtons[i] = NewButton("Attack" + i, -77 - i * buttonSpacing);
+        attackButtons[i].button.onClick.AddListener(() => { SelectAttack(i); });
+    }
+
+    /// <summary>
+    /// Answer rows sit 35 apart from y -112.
+    /// </summary>
+    void InitializeDruidButton(int i)
+    {
+        druidButtons[i] = NewButton("Answer" + i, -112 - i * 35);
+        druidButtons[i].button.onClick.AddListener(() => { SelectAnswer(i); });
+    }
+
+    AttackButton NewButton(string name, float y)
+    {
+        newObject = Instantiate(buttonObject);
+        newObject.name = name;
+        newObject.transform.SetParent(menuParentTransform, false);
+        newObject.GetComponent<RectTransform>().anchoredPosition = Vector2.up * y;
+        newObject.SetActive(false);
+        return newObject.GetComponent<AttackButton>();
+    }
+
+    /// <summary>
+    /// Puts playerAttacks[attack] on that button, tinted by what it costs: patience first, then
+    /// reputation.
+    /// </summary>
+    public void SetAttack(int button, int attack)
+    {
+        availableAttacks[button] = attack;
+        AttackButton.Type type = playerAttacks[attack].patienceCost > 0 ? AttackButton.Type.Patience : playerAttacks[attack].repCost > 0 ? AttackButton.Type.Rep : AttackButton.Type.Normal;
+        attackButtons[button].SetAttack(playerAttacks[attack].name, playerAttacks[attack].description, type, playerAttackClips[attack]);
+    }
+
+    public void AttackInteractable(bool interact)
+    {
+        foreach (AttackButton attackButton in attackButtons)
+            attackButton.Interactable(interact);
+    }
+
+    public void AnswerInteractable(bool interact)
+    {
+        foreach (AttackButton druidButton in druidButtons)
+            druidButton.Interactable(interact);
+    }
+
+    void AttackVisibility(bool visible)
+    {
+        foreach (AttackButton attackButton in attackButtons)
+            attackButton.Visible(visible);
+    }
+
+    public void AnswerVisibility(bool visible)
+    {
+        foreach (AttackButton druidButton in druidButtons)
+            druidButton.Visible(visible);
+    }
+
+    /// <summary>
+    /// defaultClass keeps the class picked here after the player becomes the Champion.
+    /// </summary>
+    public void InitializeClass(int chosenClass)
+    {
+        playerClass = (PlayerClass)chosenClass;
+        player.defaultClass = chosenClass;
+        InitializePlayerAttacks(playerClass);
+    }
+
+    /// <summary>
+    /// A fresh run against the first troll; playerName, subName, level and the class are set before.
+    /// </summary>
+    public void StartBattle()
+    {
+        gameover = false;
+        combo = misses = damageDone = damageTaken = turnsSinceCaustic = compromise = championStreak = lastDruid = 0;
+        player.patience.Reset(100);
+        player.rep.Reset(100);
+        player.SetCharacter(playerName, "the Social Justice " + playerClass, playerPortraits[(int)playerClass]);
+        sound.ChangeMusic(Sound.Music.Warriors);
+        NewTroll(string.Empty);
+    }
+
+    /// <summary>
+    /// A random troll at the battle's level, its bars from trollHealth (x patience, y reputation).
+    /// Its opening line follows the text given.
+    /// </summary>
+    void NewTroll(string text)
+    {
+        trollType = (TrollClass)Random.Range(0, trollNames.Length);
+        opponent.SetCharacter(trollNames[(int)trollType], string.Empty, trollPortraits[(int)trollType]);
+        opponent.patience.Reset((int)trollHealth[(int)trollType].x);
+        opponent.rep.Reset((int)trollHealth[(int)trollType].y);
+        trollLevel = level;
+        opponent.SetLevel(trollLevel);
+        questionText.text = text + startMessages[Random.Range(0, startMessages.Count)];
+        WaitForNext(Turn.Start);
+    }
+
+    /// <summary>
+    /// The choices hide while the next button shows.
+    /// </summary>
+    void WaitForNext(Turn next)
+    {
+        turn = next;
+        spawned = false;
+        AttackVisibility(false);
+        AnswerVisibility(false);
+        nextButtonObject.SetActive(true);
+    }
+
+    public void NextButton()
+    {
+        switch (turn)
+        {
+            case Turn.Start:
+                // The druid comes once a troll, after the first, while it has questions left.
+                if (level > 0 && lastDruid != level && riddle.questions.Count > 0)
+                    DruidAppears();
+                else
+                    PlayerTurn();
+                break;
+            case Turn.OpponentAttacked:
+                OpponentAttack();
+                break;
+            case Turn.Opponent:
+                PlayerTurn();
+                break;
+            case Turn.End:
+                gameover = true;
+                break;
+        }
+    }
+
+    /// <summary>
+    /// Compromise from the druid's answers makes the player the Champion at the start of a turn.
+    /// </summary>
+    void PlayerTurn()
+    {
+        if (compromise >= 10 && playerClass != PlayerClass.Champion)
+        {
+            playerClass = PlayerClass.Champion;
+            InitializePlayerAttacks(PlayerClass.Champion);
+            player.SetCharacter(playerName, "the Social Justice " + playerClass, playerPortraits[4]);
+            sound.PlaySFX(Sound.SFX.Champion);
+        }
+        turn = Turn.Player;
+        nextButtonObject.SetActive(false);
+        AttackVisibility(true);
+        spawned = true;
+    }
+
+    /// <summary>
+    /// The player pays the attack's costs, hit or miss. A troll the Champion brings to full
+    /// patience or reputation gives up.
+    /// </summary>
+    public void SelectAttack(int n)
+    {
+        Attack attack = playerAttacks[availableAttacks[n]];
+        string text = attack.name + "\n" + Say(attack.attacking, attack.attackingList) + "\n";
+        if (Random.value < attack.toHit)
+        {
+            damageDone += Change(opponent.patience, attack.patienceDmg) + Change(opponent.rep, attack.repDmg);
+            combo++;
+            text += Say(attack.onHit, attack.onHitList);
+        }
+        else
+        {
+            misses++;
+            combo = 0;
+            text += Say(attack.onMiss, attack.onMissList);
+        }
+        Change(player.patience, attack.patienceCost);
+        Change(player.rep, attack.repCost);
+        turnsSinceCaustic = attack.repCost > 0 ? 0 : turnsSinceCaustic + 1;
+        sound.PlaySFX(attackButtons[n].attackClip);
+        // The Mage's article takes two turns: attack 3 begins it and attack 6, on the same button,
+        // finishes it.
+        if (playerClass == PlayerClass.Mage && availableAttacks[n] == 3)
+            SetAttack(n, 6);
+        else if (availableAttacks[n] == 6)
+            SetAttack(n, 3);
+        questionText.text = text;
+        if (Defeats())
+            return;
+        if (playerClass == PlayerClass.Champion && (opponent.patience.health == 100 || opponent.rep.health == 100))
+        {
+            string epiphany = opponent.patience.health == 100 ? patienceEpiphany[Random.Range(0, patienceEpiphany.Length)] : repEpiphany[Random.Range(0, repEpiphany.Length)];
+            championStreak++;
+            level++;
+            NewTroll(text + "\n\n" + epiphany + "\n\n");
+        }
+        else
+            WaitForNext(Turn.OpponentAttacked);
+    }
+
+    /// <summary>
+    /// The troll's attack comes from the pool its type draws with trollAttackProbs, or from
+    /// reconcileAttacks against the Champion. The troll pays the costs, hit or miss.
+    /// </summary>
+    void OpponentAttack()
+    {
+        List<Attack> pool = reconcileAttacks;
+        if (playerClass != PlayerClass.Champion)
+        {
+            List<Attack>[] pools = {defaultAttacks, personalAttacks, logicalAttacks, scandalAttacks, rabidAttacks};
+            float[] weights = trollAttackProbs[(int)trollType];
+            float draw = Random.value;
+            // A kind of weight zero is never drawn, even where the weights sum a little under 1.
+            for (int kind = 0; kind < weights.Length; kind++)
+            {
+                if (weights[kind] > 0)
+                    pool = pools[kind];
+                if (draw < weights[kind])
+                    break;
+                draw -= weights[kind];
+            }
+        }
+        Attack attack = pool[Random.Range(0, pool.Count)];
+        string text = attack.name + "\n" + Say(attack.attacking, attack.attackingList) + "\n";
+        if (Random.value < attack.toHit)
+        {
+            damageTaken += Change(player.patience, attack.patienceDmg) + Change(player.rep, attack.repDmg);
+            sound.PlaySFX(Sound.SFX.Hit1);
+            text += Say(attack.onHit, attack.onHitList);
+        }
+        else
+            text += Say(attack.onMiss, attack.onMissList);
+        Change(opponent.patience, attack.patienceCost);
+        Change(opponent.rep, attack.repCost);
+        questionText.text = text;
+        if (!Defeats())
+            WaitForNext(Turn.Opponent);
+    }
+
+    void DruidAppears()
+    {
+        lastDruid = level;
+        druid.Activate();
+        sound.PlaySFX(Sound.SFX.Druid);
+        riddle.AskQuestion();
+        questionText.text = riddle.question;
+        for (int i = 0; i < druidButtons.Length; i++)
+            druidButtons[i].SetAttack(riddle.answer[i], string.Empty, AttackButton.Type.Normal);
+        turn = Turn.DruidRiddle;
+        nextButtonObject.SetActive(false);
+        AnswerVisibility(true);
+    }
+
+    /// <summary>
+    /// An answer that moves the turn to OpponentAttacked sends the druid away itself; any other
+    /// leaves the turn at Start, so Next gives the player's turn.
+    /// </summary>
+    public void SelectAnswer(int n)
+    {
+        AnswerVisibility(false);
+        riddle.AnswerQuestion(n);
+        questionText.text = riddle.response;
+        if (turn != Turn.OpponentAttacked)
+        {
+            druid.Inactivate();
+            turn = Turn.Start;
+        }
+        if (!Defeats())
+            WaitForNext(turn);
+    }
+
+    /// <summary>
+    /// A side whose patience or reputation is gone is defeated, the player first: the run ends, or
+    /// the next troll comes at once. True when either happened.
+    /// </summary>
+    bool Defeats()
+    {
+        if (player.patience.health == 0 || player.rep.health == 0)
+        {
+            sound.PlayJingle(Sound.SFX.Defeat);
+            questionText.text += "\n\nYou have been defeated.";
+            WaitForNext(Turn.End);
+            return true;
+        }
+        if (opponent.patience.health == 0 || opponent.rep.health == 0)
+        {
+            sound.PlayJingle(Sound.SFX.Victory);
+            level++;
+            NewTroll(questionText.text + "\n\nYou have defeated the " + trollNames[(int)trollType] + "!\n\n");
+            return true;
+        }
+        return false;
+    }
+
+    /// <summary>
+    /// Takes amount off the bar, or restores it where amount is negative; returns what came off.
+    /// </summary>
+    int Change(Health bar, int amount)
+    {
+        if (amount > 0)
+        {
+            bar.Damage(amount);
+            return bar.lastDamage;
+        }
+        if (amount < 0)
+            bar.Boost(-amount);
+        return 0;
+    }
+
+    /// <summary>
+    /// A random entry of the list where it has entries, else the single string.
+    /// </summary>
+    string Say(string line, List<string> lines)
+    {
+        return lines.Count > 0 ? lines[Random.Range(0, lines.Count)] : line;
+    }
 }

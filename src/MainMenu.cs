@@ -1319,6 +1319,7 @@ public class MainMenu : Main
 
     public void Screenshot()
     {
+        StartCoroutine(ScreenToPNG(new Rect(0, 0, Screen.width, Screen.height)));
     }
 
     public void AutomataStore()
