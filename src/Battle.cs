@@ -174,7 +174,6 @@ public partial class Battle : MonoBehaviour
         newObject.name = name;
         newObject.transform.SetParent(menuParentTransform, false);
         newObject.GetComponent<RectTransform>().anchoredPosition = Vector2.up * y;
-        newObject.SetActive(false);
         return newObject.GetComponent<AttackButton>();
     }
 

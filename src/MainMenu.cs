@@ -332,8 +332,8 @@ public class MainMenu : Main
             case GameScreen.Credits:
                 lastInputTime = levelTime;
                 sound.PlayJingle(Sound.SFX.Victory);
-                // The CHOICE achievement is only granted if a score was recorded this session.
-                // lastDefeated is not updated anywhere in this class.
+                // The CHOICE achievement is only granted if the last score recorded this session
+                // defeated a troll; SetHighScore keeps lastDefeated.
                 if (SteamManager.Initialized)
                 {
                     if (lastDefeated > 0)
@@ -1037,6 +1037,7 @@ public class MainMenu : Main
 			if (battle.damageTaken > 0)
 				SteamManager.Leaderboards.UpdateScore(6, battle.damageTaken);
         }
+        lastDefeated = scoreDefeated;
         bool done = false;
         // Reloads the table from PlayerPrefs before inserting, so the shift below copies what is
         // actually stored rather than arrays that may be stale. Missing keys reset a slot to empty
