@@ -57,7 +57,7 @@ namespace Steamworks
 
         /// <summary>
         /// Stand-in only: the next this many calls end in an IO failure, as when the connection to
-        /// Steam drops. Only a test sets it.
+        /// Steam drops. Only a test sets it, before Init.
         /// </summary>
         public static int failingCalls;
 
@@ -69,7 +69,6 @@ namespace Steamworks
             results.Clear();
             failed.Clear();
             waiting.Clear();
-            failingCalls = 0;
             SteamUserStats.Clear();
             return true;
         }
