@@ -39,7 +39,7 @@ public class Scene
         // Sound and MenuHandler come before MainMenu, so their Awake and Start run first.
         Sound sound = scene.sound = new GameObject("Sound", typeof(Sound), typeof(AudioSource)).GetComponent<Sound>();
         sound.source = sound.GetComponent<AudioSource>();
-        sound.musics = new AudioClip[] { Clip("Minstrels", 120), Clip("Warriors", 120), Clip("Heroes", 120) };
+        sound.musics = new AudioClip[] { new AudioClip("Minstrels", 120), new AudioClip("Warriors", 120), new AudioClip("Heroes", 120) };
         sound.musicVolume = 1;
         sound.sfxVolume = 1;
         sound.source.clip = sound.musics[0];
@@ -244,9 +244,9 @@ public class Scene
         Resources.Register("Prefabs/Menu/AttackButton", attack);
 
         foreach (string sfx in Enum.GetNames(typeof(Sound.SFX)))
-            Resources.Register("SFX/" + sfx, Clip(sfx, 1));
+            Resources.Register("SFX/" + sfx, new AudioClip(sfx, 1));
         foreach (string clip in attackClips)
-            Resources.Register("SFX/" + clip, Clip(clip, 1));
+            Resources.Register("SFX/" + clip, new AudioClip(clip, 1));
     }
 
     static GameObject UI(string name, Transform parent)
@@ -288,10 +288,5 @@ public class Scene
         for (int i = 0; i < count; i++)
             sprites[i] = new Sprite(name + i);
         return sprites;
-    }
-
-    static AudioClip Clip(string name, float length)
-    {
-        return new AudioClip(name, length);
     }
 }

@@ -96,8 +96,8 @@ public class Session
         Selectable control = null;
         foreach (GameObject shown in Shown())
         {
-            Selectable candidate = shown.GetComponent<Selectable>();
-            if (control == null && candidate != null && candidate.IsInteractable() && (Named(shown, label) || Label(shown) == label))
+            Selectable candidate = (Selectable)shown.GetComponent<Button>() ?? shown.GetComponent<Toggle>();
+            if (control == null && candidate != null && candidate.IsInteractable() && (shown.name == label || Label(shown) == label))
                 control = candidate;
         }
         if (control == null)
@@ -112,7 +112,7 @@ public class Session
         foreach (GameObject shown in Shown())
         {
             Slider slider = shown.GetComponent<Slider>();
-            if (slider != null && Named(shown, parts[0]))
+            if (slider != null && shown.name == parts[0])
             {
                 slider.value = float.Parse(parts[1], CultureInfo.InvariantCulture);
                 return;
@@ -129,11 +129,6 @@ public class Session
             Console.WriteLine("no field " + parts[0]);
         else
             field.GetComponentInChildren<Text>().text = parts.Length > 1 ? parts[1] : string.Empty;
-    }
-
-    static bool Named(GameObject gameObject, string name)
-    {
-        return gameObject.name == name;
     }
 
     /// <summary>
