@@ -94,8 +94,7 @@ namespace UnityEngine
         }
 
         /// <summary>
-        /// Takes a GameObject out of the scene, or a component off its object; other objects are
-        /// simply let go.
+        /// Takes a GameObject out of the scene; other objects, such as textures, are simply let go.
         /// </summary>
         public static void Destroy(Object obj)
         {
@@ -104,15 +103,6 @@ namespace UnityEngine
             {
                 gameObject.transform.SetParent(null, false);
                 Engine.RemoveFromScene(gameObject);
-            }
-            else if (obj is Component && !(obj is Transform))
-            {
-                Component component = (Component)obj;
-                MonoBehaviour behaviour = component as MonoBehaviour;
-                if (behaviour != null)
-                    behaviour.StopAllCoroutines();
-                component.gameObject.components.Remove(component);
-                Engine.components.Remove(component);
             }
         }
     }
@@ -123,8 +113,6 @@ namespace UnityEngine
         internal bool inScene;
         bool active = true;
         Transform ownTransform;
-
-        public GameObject() : this("New Game Object") { }
 
         /// <summary>
         /// A new object in the scene; one made with a RectTransform among its types has it as its

@@ -44,7 +44,7 @@ namespace UnityEngine
     {
         public static int width { get; private set; }
         public static int height { get; private set; }
-        public static bool fullScreen { get; set; }
+        public static bool fullScreen { get; private set; }
 
         /// <summary>
         /// The sizes this display offers, smallest first.

@@ -98,18 +98,17 @@ namespace UnityEngine.UI
         public class SliderEvent : UnityEvent<float> { }
 
         public SliderEvent onValueChanged = new SliderEvent();
-        float current, min, max = 1f;
+        float current, max = 1f;
         bool whole;
 
-        public float minValue { get { return min; } set { min = value; Set(current); } }
         public float maxValue { get { return max; } set { max = value; Set(current); } }
         public bool wholeNumbers { get { return whole; } set { whole = value; Set(current); } }
         public float value { get { return current; } set { Set(value); } }
 
-        // Clamped to minValue..maxValue and rounded when wholeNumbers.
+        // Clamped to 0..maxValue and rounded when wholeNumbers.
         void Set(float input)
         {
-            float next = Mathf.Clamp(input, min, max);
+            float next = Mathf.Clamp(input, 0f, max);
             if (whole)
                 next = Mathf.Round(next);
             if (next == current)
@@ -151,7 +150,7 @@ namespace UnityEngine.UI
         public class DropdownEvent : UnityEvent<int> { }
 
         public DropdownEvent onValueChanged = new DropdownEvent();
-        public List<string> options = new List<string>();
+        List<string> options = new List<string>();
         int current;
 
         public void AddOptions(List<string> optionTexts) { options.AddRange(optionTexts); }
