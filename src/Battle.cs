@@ -306,27 +306,22 @@ public partial class Battle : MonoBehaviour
     }
 
     /// <summary>
-    /// The player pays the attack's costs, hit or miss. A troll the Champion brings to full
-    /// patience or reputation gives up.
+    /// A troll the Champion brings to full patience or reputation gives up.
     /// </summary>
     public void SelectAttack(int n)
     {
         Attack attack = playerAttacks[availableAttacks[n]];
-        string text = attack.name + "\n" + Say(attack.attacking, attack.attackingList) + "\n";
-        if (Random.value < attack.toHit)
+        int taken;
+        if (Strike(attack, opponent, player, out taken))
         {
-            damageDone += Change(opponent.patience, attack.patienceDmg) + Change(opponent.rep, attack.repDmg);
+            damageDone += taken;
             combo++;
-            text += Say(attack.onHit, attack.onHitList);
         }
         else
         {
             misses++;
             combo = 0;
-            text += Say(attack.onMiss, attack.onMissList);
         }
-        Change(player.patience, attack.patienceCost);
-        Change(player.rep, attack.repCost);
         turnsSinceCaustic = attack.repCost > 0 ? 0 : turnsSinceCaustic + 1;
         sound.PlaySFX(attackButtons[n].attackClip);
         // The Mage's article takes two turns: attack 3 begins it and attack 6, on the same button,
@@ -335,7 +330,6 @@ public partial class Battle : MonoBehaviour
             SetAttack(n, 6);
         else if (availableAttacks[n] == 6)
             SetAttack(n, 3);
-        questionText.text = text;
         if (Defeats())
             return;
         if (playerClass == PlayerClass.Champion && (opponent.patience.health == 100 || opponent.rep.health == 100))
@@ -343,7 +337,7 @@ public partial class Battle : MonoBehaviour
             string epiphany = opponent.patience.health == 100 ? patienceEpiphany[Random.Range(0, patienceEpiphany.Length)] : repEpiphany[Random.Range(0, repEpiphany.Length)];
             championStreak++;
             level++;
-            NewTroll(text + "\n\n" + epiphany + "\n\n");
+            NewTroll(questionText.text + "\n\n" + epiphany + "\n\n");
         }
         else
             WaitForNext(Turn.OpponentAttacked);
@@ -351,7 +345,7 @@ public partial class Battle : MonoBehaviour
 
     /// <summary>
     /// The troll's attack comes from the pool its type draws with trollAttackProbs, or from
-    /// reconcileAttacks against the Champion. The troll pays the costs, hit or miss.
+    /// reconcileAttacks against the Champion.
     /// </summary>
     void OpponentAttack()
     {
@@ -371,21 +365,30 @@ public partial class Battle : MonoBehaviour
                 draw -= weights[kind];
             }
         }
-        Attack attack = pool[Random.Range(0, pool.Count)];
-        string text = attack.name + "\n" + Say(attack.attacking, attack.attackingList) + "\n";
-        if (Random.value < attack.toHit)
+        int taken;
+        if (Strike(pool[Random.Range(0, pool.Count)], player, opponent, out taken))
         {
-            damageTaken += Change(player.patience, attack.patienceDmg) + Change(player.rep, attack.repDmg);
+            damageTaken += taken;
             sound.PlaySFX(Sound.SFX.Hit1);
-            text += Say(attack.onHit, attack.onHitList);
         }
-        else
-            text += Say(attack.onMiss, attack.onMissList);
-        Change(opponent.patience, attack.patienceCost);
-        Change(opponent.rep, attack.repCost);
-        questionText.text = text;
         if (!Defeats())
             WaitForNext(Turn.Opponent);
+    }
+
+    /// <summary>
+    /// The attack hits when Random.value is under its toHit: its damage comes off the target, and
+    /// taken is what came off. The attacker pays the costs, hit or miss. questionText shows the
+    /// attack, its words and the outcome.
+    /// </summary>
+    bool Strike(Attack attack, CharController target, CharController attacker, out int taken)
+    {
+        string words = Say(attack.attacking, attack.attackingList);
+        bool hit = Random.value < attack.toHit;
+        taken = hit ? Change(target.patience, attack.patienceDmg) + Change(target.rep, attack.repDmg) : 0;
+        Change(attacker.patience, attack.patienceCost);
+        Change(attacker.rep, attack.repCost);
+        questionText.text = attack.name + "\n" + words + "\n" + (hit ? Say(attack.onHit, attack.onHitList) : Say(attack.onMiss, attack.onMissList));
+        return hit;
     }
 
     void DruidAppears()
