@@ -133,6 +133,10 @@ public class MainMenu : Main
         menuHandler.Initialize(this, (int)UIElement.Postgame, UIElement.Postgame.ToString(), MenuHandler.UIType.TextButton, "POSTGAME");
         menuHandler.Initialize(this, (int)UIElement.MusicVolume, UIElement.MusicVolume.ToString(), MenuHandler.UIType.Slider, "Music Volume", sound.musicVolume);
         menuHandler.Initialize(this, (int) UIElement.SFXVolume, UIElement.SFXVolume.ToString(), MenuHandler.UIType.Slider, "SFX Volume", sound.sfxVolume);
+        // A saved 0 is the sliders' own start value, which fires no change, so both volumes are
+        // handed on here the way a change hands them on.
+        UIEvent((int)UIElement.MusicVolume, sound.musicVolume);
+        UIEvent((int)UIElement.SFXVolume, sound.sfxVolume);
         menuHandler.Initialize(this, (int)UIElement.Res, UIElement.Res.ToString(), MenuHandler.UIType.DiscreteSlider, "Resolution", currentResolution);
         menuHandler.Initialize(this, (int)UIElement.Fullscreen, UIElement.Fullscreen.ToString(), MenuHandler.UIType.Checkbox, "Fullscreen", fullscreen ? 1 : 0);
         menuHandler.Initialize(this, (int)UIElement.Apply, UIElement.Apply.ToString(), MenuHandler.UIType.TextButton, "Apply");

@@ -41,20 +41,20 @@ public class MenuTests
     public void OptionsAreSavedByApplyOrBackAndLoadedAtTheNextStart()
     {
         using Play play = new Play();
-        play.Do("click Options", "set MusicVolume 0.5", "set SFXVolume 0.3", "set Res 2", "click Fullscreen", "click Apply");
+        play.Do("click Options", "set MusicVolume 0", "set SFXVolume 0.3", "set Res 2", "click Fullscreen", "click Apply");
         Assert.Equal(1600, Screen.width);
         Assert.True(Screen.fullScreen);
         play.Restart();
-        Assert.Equal(0.5f, play.session.scene.sound.musicVolume, 3);
+        Assert.Equal(0f, play.session.scene.sound.musicVolume, 3);
         Assert.Equal(1600, Screen.width);
         string options = play.Do("click Options");
-        Assert.Contains("50%\nSFX Volume\n30%\nResolution\n1600 x 900\n[x] Fullscreen", options);
-        Assert.Contains("music: Minstrels 0.5", options);
+        Assert.Contains("Music Volume\n0%\nSFX Volume\n30%\nResolution\n1600 x 900\n[x] Fullscreen", options);
+        Assert.Contains("music: Minstrels 0\n", options);
 
         // Back saves them too: the keyboard turns the music up and the fullscreen off.
         play.Do("right", "down", "down", "down", "left", "back");
         play.Restart();
-        Assert.Equal(0.6f, play.session.scene.sound.musicVolume, 3);
+        Assert.Equal(0.1f, play.session.scene.sound.musicVolume, 3);
         Assert.False(Screen.fullScreen);
     }
 
