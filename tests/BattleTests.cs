@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using Steamworks;
 using Xunit;
 using static Battle;
 
@@ -163,7 +164,9 @@ public class BattleTests
         Assert.Contains("steam: stat Paladins 1\n", play.Do("click Battle for Social Justice"));
         Assert.Contains("steam: stat Clerics 1\n", play.Do("click Cleric"));
         Assert.Contains("steam: stat Mages 1\n", play.Do("click Mage"));
-        Assert.Contains("steam: stat Rogues 1\n", play.Do("click Rogue"));
+        // The count goes on from the stat Steam kept from earlier launches.
+        SteamUserStats.SetStat("Rogues", 6);
+        Assert.Contains("steam: stat Rogues 7\n", play.Do("click Rogue"));
         Assert.Contains("steam: stat Paladins 2\n", play.Do("click Paladin"));
 
         play.Do("click Begin");

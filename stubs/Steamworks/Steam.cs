@@ -139,6 +139,7 @@ namespace Steamworks
         static Dictionary<string, ulong> boards = new Dictionary<string, ulong>();
         static Dictionary<ulong, string> boardNames = new Dictionary<ulong, string>();
         static Dictionary<ulong, int> scores = new Dictionary<ulong, int>();
+        static Dictionary<string, int> stats = new Dictionary<string, int>();
         static List<string> unstored = new List<string>();
 
         internal static void Clear()
@@ -146,6 +147,7 @@ namespace Steamworks
             boards.Clear();
             boardNames.Clear();
             scores.Clear();
+            stats.Clear();
             unstored.Clear();
         }
 
@@ -183,8 +185,17 @@ namespace Steamworks
             return SteamAPI.Call(new LeaderboardScoreUploaded_t { m_bSuccess = 1, m_nScore = nScore, m_nGlobalRankNew = 1 });
         }
 
+        /// <summary>
+        /// The stat as it was last set; false, and 0, for one never set.
+        /// </summary>
+        public static bool GetStat(string pchName, out int pData)
+        {
+            return stats.TryGetValue(pchName, out pData);
+        }
+
         public static bool SetStat(string pchName, int nData)
         {
+            stats[pchName] = nData;
             unstored.Add("stat " + pchName + " " + nData);
             return true;
         }
