@@ -23,9 +23,6 @@ public partial class Battle : MonoBehaviour {
         necromancer3.Repeat();
         necromancer4.Repeat();
 
-        // Riddle
-        riddle = new Riddle(this);
-
         // Inventory
         playerAttacks = new Attack[7];
         // This length matches the four-pass loops below and the size of both button arrays. Change

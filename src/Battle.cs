@@ -223,11 +223,13 @@ public partial class Battle : MonoBehaviour
     }
 
     /// <summary>
-    /// A fresh run against the first troll; playerName, subName, level and the class are set before.
+    /// A fresh run against the first troll, with a full pool of the druid's questions; playerName,
+    /// subName, level and the class are set before.
     /// </summary>
     public void StartBattle()
     {
         gameover = false;
+        riddle = new Riddle(this);
         combo = misses = damageDone = damageTaken = turnsSinceCaustic = compromise = championStreak = lastDruid = 0;
         player.patience.Reset(100);
         player.rep.Reset(100);
@@ -264,8 +266,15 @@ public partial class Battle : MonoBehaviour
         nextButtonObject.SetActive(true);
     }
 
+    /// <summary>
+    /// Each press moves on to the next exchange, so the numbers under the bars clear.
+    /// </summary>
     public void NextButton()
     {
+        player.patience.ZeroTargets();
+        player.rep.ZeroTargets();
+        opponent.patience.ZeroTargets();
+        opponent.rep.ZeroTargets();
         switch (turn)
         {
             case Turn.Start:
@@ -377,16 +386,16 @@ public partial class Battle : MonoBehaviour
 
     /// <summary>
     /// The attack hits when Random.value is under its toHit: its damage comes off the target, and
-    /// taken is what came off. The attacker pays the costs, hit or miss. questionText shows the
-    /// attack, its words and the outcome.
+    /// taken is what came off. The attacker pays a positive cost hit or miss; a negative cost is a
+    /// gain that only a hit brings. questionText shows the attack, its words and the outcome.
     /// </summary>
     bool Strike(Attack attack, CharController target, CharController attacker, out int taken)
     {
         string words = Say(attack.attacking, attack.attackingList);
         bool hit = Random.value < attack.toHit;
         taken = hit ? Change(target.patience, attack.patienceDmg) + Change(target.rep, attack.repDmg) : 0;
-        Change(attacker.patience, attack.patienceCost);
-        Change(attacker.rep, attack.repCost);
+        Change(attacker.patience, hit ? attack.patienceCost : Mathf.Max(attack.patienceCost, 0));
+        Change(attacker.rep, hit ? attack.repCost : Mathf.Max(attack.repCost, 0));
         questionText.text = attack.name + "\n" + words + "\n" + (hit ? Say(attack.onHit, attack.onHitList) : Say(attack.onMiss, attack.onMissList));
         return hit;
     }

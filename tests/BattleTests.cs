@@ -22,6 +22,8 @@ public class BattleTests
             Health patience = battle.opponent.patience;
             if (battle.turn == Turn.Player)
             {
+                // Next moved on from the exchange before, so no bar shows its number.
+                Assert.DoesNotContain(new[] { battle.player.patience, battle.player.rep, patience, battle.opponent.rep }, bar => bar.healthDmgText.enabled || bar.healthBoostText.enabled);
                 int before = patience.health, rep = battle.opponent.rep.health, level = battle.level, misses = battle.misses;
                 string shown = play.Do("click Attack0");
                 if (battle.level > level)
@@ -67,17 +69,33 @@ public class BattleTests
         using Play play = new Play();
         play.Begin("Mage");
         play.NextUntilChoice();
+        // A miss still pays a cost: the begun article's patience.
+        play.battle.playerAttacks[3].toHit = 0;
         string begun = play.Do("click Attack3");
         Assert.Contains("It will take time to complete the incantation.", begun);
         Assert.Equal(6, play.battle.availableAttacks[3]);
         Assert.Equal("Publish an article illuminating the path to a brighter humanity", play.battle.attackButtons[3].attackText.text);
         Assert.Equal(99, play.battle.player.patience.health);
 
+        // A miss brings no gain: the finished article's reputation comes only with a hit.
         play.NextUntilChoice();
-        int troll = play.battle.opponent.patience.health, misses = play.battle.misses;
+        int troll = play.battle.opponent.patience.health;
+        play.battle.player.rep.Reset(80);
+        play.battle.playerAttacks[6].toHit = 0;
         play.Do("click Attack3");
         Assert.Equal(3, play.battle.availableAttacks[3]);
-        Assert.Equal(play.battle.misses > misses ? troll : troll - 25, play.battle.opponent.patience.health);
+        Assert.Equal(troll, play.battle.opponent.patience.health);
+        Assert.Equal(80, play.battle.player.rep.health);
+
+        play.NextUntilChoice();
+        play.Do("click Attack3");
+        play.NextUntilChoice();
+        troll = play.battle.opponent.patience.health;
+        play.battle.player.rep.Reset(80);
+        play.battle.playerAttacks[6].toHit = 1;
+        play.Do("click Attack3");
+        Assert.Equal(System.Math.Max(troll - 25, 0), play.battle.opponent.patience.health);
+        Assert.Equal(85, play.battle.player.rep.health);
     }
 
     static Riddle RiddleOf(Battle battle) => (Riddle)typeof(Battle).GetField("riddle", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(battle);
@@ -118,6 +136,11 @@ public class BattleTests
 
         play.Do("click Next");
         Assert.Equal(Turn.Player, play.battle.turn);
+
+        // The next run asks from a full pool again.
+        play.Do("back", "click MAIN MENU", "back");
+        play.Begin();
+        Assert.Equal(10, RiddleOf(play.battle).questions.Count);
     }
 
     [Fact]
