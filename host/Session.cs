@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -133,25 +134,36 @@ public class Session
 
     /// <summary>
     /// The screen: its name, the texts and bars shown in the scene's order (a button as [label], a
-    /// checkbox as [x] or [ ]), the music and the sounds played since the last screen.
+    /// checkbox as [x] or [ ]), the control the keyboard cursor stands at marked "> ", the music
+    /// and the sounds played since the last screen.
     /// </summary>
     public void PrintScreen()
     {
         Console.WriteLine("--- " + scene.mainMenu.gameScreen + " ---");
         HashSet<Text> labels = new HashSet<Text>();
-        foreach (GameObject shown in Shown())
+        List<GameObject> screen = Shown();
+        GameObject cursor = AtCursor(screen);
+        string mark = string.Empty;
+        void Line(string line)
         {
+            Console.WriteLine(mark + line);
+            mark = string.Empty;
+        }
+        foreach (GameObject shown in screen)
+        {
+            if (shown == cursor)
+                mark = "> ";
             Toggle toggle = shown.GetComponent<Toggle>();
             if (shown.GetComponent<Button>() != null)
-                Console.WriteLine("[" + Label(shown, labels) + "]");
+                Line("[" + Label(shown, labels) + "]");
             else if (toggle != null)
-                Console.WriteLine((toggle.isOn ? "[x] " : "[ ] ") + Label(shown, labels));
+                Line((toggle.isOn ? "[x] " : "[ ] ") + Label(shown, labels));
             Text text = shown.GetComponent<Text>();
             if (text != null && text.enabled && text.text != string.Empty && !labels.Contains(text))
-                Console.WriteLine(text.text);
+                Line(text.text);
             Health bar = shown.GetComponent<Health>();
             if (bar != null)
-                Console.WriteLine(shown.name + " " + bar.health);
+                Line(shown.name + " " + bar.health);
         }
         AudioSource music = scene.sound.source;
         Console.WriteLine("music: " + (music.isPlaying ? music.clip.name : "none") + " " + music.volume.ToString("0.##", CultureInfo.InvariantCulture));
@@ -161,10 +173,27 @@ public class Session
     }
 
     /// <summary>
-    /// The active objects of the scene in its order; the battle's are left out while the menus' fade
+    /// The control the keyboard cursor stands at: the shown one on the cursor's row, the nearest
+    /// along it; none while the cursor is hidden.
+    /// </summary>
+    GameObject AtCursor(List<GameObject> screen)
+    {
+        Image cursor = scene.mainMenu.keyboardCursor;
+        if (!cursor.enabled || !screen.Contains(cursor.gameObject))
+            return null;
+        Vector3 at = cursor.transform.position;
+        return screen.Where(shown => shown.GetComponent<Selectable>() != null)
+            .OrderBy(shown => Math.Abs(shown.transform.position.y - at.y))
+            .ThenBy(shown => Math.Abs(shown.transform.position.x - at.x))
+            .FirstOrDefault();
+    }
+
+    /// <summary>
+    /// The active objects of the scene, each one's children from top to bottom by their position
+    /// (equal positions in the scene's order); the battle's are left out while the menus' fade
     /// background covers them.
     /// </summary>
-    IEnumerable<GameObject> Shown()
+    List<GameObject> Shown()
     {
         List<GameObject> shown = new List<GameObject>();
         foreach (GameObject root in Engine.rootObjects)
@@ -177,8 +206,11 @@ public class Session
         if (!transform.gameObject.activeSelf || (transform.gameObject == scene.battleRoot && scene.mainMenu.fadeBackground.enabled))
             return;
         shown.Add(transform.gameObject);
+        List<Transform> children = new List<Transform>();
         for (int i = 0; i < transform.childCount; i++)
-            Collect(transform.GetChild(i), shown);
+            children.Add(transform.GetChild(i));
+        foreach (Transform child in children.OrderByDescending(child => child.localPosition.y))
+            Collect(child, shown);
     }
 
     /// <summary>

@@ -17,9 +17,12 @@ public class MenuTests
         using Play play = new Play();
         string main = play.Do("back", "back");
         Assert.DoesNotContain("[Hall of Champions]", main);
+        Assert.Contains("[Battle for Social Justice]\n[How To Play The Game]\n[Options]\n[Don't Battle for Social Justice]\n", main);
         Assert.Equal(GameScreen.Main, play.menu.gameScreen);
 
-        play.Do("down", "enter");
+        // The mark shows the row that enter picks.
+        Assert.Contains("\n> [How To Play The Game]\n", play.Do("down"));
+        play.Do("enter");
         Assert.Equal(GameScreen.HowToPlay, play.menu.gameScreen);
         play.Do("back", "down", "down", "enter");
         Assert.Equal(GameScreen.Options, play.menu.gameScreen);
@@ -48,7 +51,7 @@ public class MenuTests
         Assert.Equal(0f, play.session.scene.sound.musicVolume, 3);
         Assert.Equal(1600, Screen.width);
         string options = play.Do("click Options");
-        Assert.Contains("Music Volume\n0%\nSFX Volume\n30%\nResolution\n1600 x 900\n[x] Fullscreen", options);
+        Assert.Contains("Music Volume\n0%\nSFX Volume\n30%\nResolution\n1600 x 900\nCurrent Resolution: 1600 x 900\n[x] Fullscreen", options);
         Assert.Contains("music: Minstrels 0\n", options);
 
         // Back saves them too: the keyboard turns the music up and the fullscreen off.
