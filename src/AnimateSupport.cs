@@ -16,6 +16,7 @@ public class AnimateSupport : MonoBehaviour {
     Vector2 favored;
     Vector2 unfavored;
     float transitionTime;
+    Coroutine slide;
     public bool activated;
 
 
@@ -94,7 +95,7 @@ public class AnimateSupport : MonoBehaviour {
 
     public void Activate()
     {
-        StartCoroutine(Active());
+        Slide(Active());
     }
 
     IEnumerator Active()
@@ -102,8 +103,7 @@ public class AnimateSupport : MonoBehaviour {
         activated = true;
         transitionTime = Time.time;
         // Lerp clamps t to 1, so after 0.5 s the position equals the target exactly and the loop
-        // ends. Slides are never stopped, so an overlapping opposite slide keeps both loops
-        // writing the position.
+        // ends.
         while(supportTransform.anchoredPosition != active)
         {
             supportTransform.anchoredPosition = Vector2.Lerp(inactive, active, (Time.time - transitionTime) / .5f);
@@ -113,7 +113,7 @@ public class AnimateSupport : MonoBehaviour {
     }
     public void Inactivate()
     {
-        StartCoroutine(Inactive());
+        Slide(Inactive());
     }
 
     IEnumerator Inactive()
@@ -132,7 +132,7 @@ public class AnimateSupport : MonoBehaviour {
 
     public void Favor()
     {
-        StartCoroutine(Favored());
+        Slide(Favored());
     }
 
     IEnumerator Favored()
@@ -149,7 +149,7 @@ public class AnimateSupport : MonoBehaviour {
     }
     public void Unfavor()
     {
-        StartCoroutine(Unfavored());
+        Slide(Unfavored());
     }
 
     IEnumerator Unfavored()
@@ -161,5 +161,13 @@ public class AnimateSupport : MonoBehaviour {
             supportTransform.anchoredPosition = Vector2.Lerp(favored, unfavored, (Time.time - transitionTime) / .25f);
             yield return null;
         }
+    }
+
+    // A new slide stops the one still running, so only one loop writes the position.
+    void Slide(IEnumerator next)
+    {
+        if (slide != null)
+            StopCoroutine(slide);
+        slide = StartCoroutine(next);
     }
 }

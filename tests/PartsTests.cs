@@ -127,6 +127,19 @@ public class PartsTests
         druid.Unfavor();
         play.Do("wait 0.2");
         Assert.Equal(new Vector2(240, 460), druid.supportTransform.anchoredPosition);
+        // Each slide begun while another runs stops it; once the last settles, nothing moves the panel.
+        druid.Activate();
+        play.session.Run(0.2f);
+        druid.Inactivate();
+        play.session.Run(0.1f);
+        druid.Favor();
+        play.session.Run(0.1f);
+        druid.Unfavor();
+        play.Do("wait 0.2");
+        Assert.Equal(new Vector2(240, 460), druid.supportTransform.anchoredPosition);
+        druid.supportTransform.anchoredPosition = Vector2.zero;
+        play.Do("wait 0.1");
+        Assert.Equal(Vector2.zero, druid.supportTransform.anchoredPosition);
 
         play.Do("click Battle for Social Justice");
         AnimateHero cleric = play.menu.characterSelects[1].GetComponent<AnimateHero>();
