@@ -27,8 +27,8 @@ public class AnimateHero : MonoBehaviour {
 
     public void Restart()
     {
-        // Each call starts another cycle without stopping the previous one, so repeated calls run
-        // parallel loops that fight over the sprite.
+        // Stops the cycle a previous call started, so repeated calls never run parallel loops.
+        StopAllCoroutines();
         StartCoroutine(Cycle());
         
     }

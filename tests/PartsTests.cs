@@ -143,6 +143,7 @@ public class PartsTests
 
         play.Do("click Battle for Social Justice");
         AnimateHero cleric = play.menu.characterSelects[1].GetComponent<AnimateHero>();
+        cleric.Restart();
         List<string> shown = new List<string>();
         RectTransform panel = play.menu.d.transform.parent.GetComponent<RectTransform>();
         bool moved = false;
@@ -154,7 +155,8 @@ public class PartsTests
             Assert.True(panel.anchoredPosition.magnitude <= 2.0001f);
             moved |= panel.anchoredPosition != Vector2.zero;
         }
-        Assert.Contains("Cleric1 Cleric2 Cleric3 Cleric0 Cleric1", string.Join(" ", shown));
+        // One cycle at a time, though Restart came twice: three turns in three seconds.
+        Assert.Equal("Cleric1 Cleric2 Cleric3 Cleric0 Cleric1 Cleric2 Cleric3 Cleric0 Cleric1 Cleric2 Cleric3 Cleric0", string.Join(" ", shown));
         Assert.True(moved);
     }
 }
