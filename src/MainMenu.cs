@@ -682,11 +682,11 @@ public class MainMenu : Main
                             break;
                     }
                 }
-                else if(Input.GetKeyDown(KeyCode.B) || (Input.GetButtonDown("Back") && glitch == 8))
+                else if((Input.GetKeyDown(KeyCode.B) || Input.GetButtonDown("Back")) && glitch == 8)
                 {
                     glitch++;
                 }
-                else if (Input.GetKeyDown(KeyCode.A) || (Input.GetButtonDown("Enter") && glitch == 9))
+                else if ((Input.GetKeyDown(KeyCode.A) || Input.GetButtonDown("Enter")) && glitch == 9)
                 {
                     ninenineone = true;
                     StartCoroutine(DetuneMusic());
@@ -696,7 +696,7 @@ public class MainMenu : Main
                     if (SteamManager.Initialized)
                         SteamManager.Leaderboards.UpdateScore(7, 991);
                 }
-                else
+                else if (Input.GetKeyDown(KeyCode.B) || Input.GetKeyDown(KeyCode.A))
                 {
                     glitch = 0;
                 }

@@ -215,10 +215,11 @@ public class MenuTests
     }
 
     [Fact]
-    public void KeyAOnTheMainMenuShowsTheSongDetunesAndBackQuits()
+    public void KeyAAtTheEndOfTheMainMenuSequenceShowsTheSongDetunesAndBackQuits()
     {
         using Play play = new Play();
-        string shown = play.Do("key A");
+        Assert.DoesNotContain("Now playing: 991", play.Do("key A"));
+        string shown = play.Do(Play.SongKeys);
         Assert.Contains("Now playing: 991", shown);
         Assert.Contains("steam: score 9 991", shown);
         play.Do("wait 2");

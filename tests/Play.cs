@@ -21,6 +21,11 @@ public sealed class Play : IDisposable
     /// </summary>
     public void Restart(int seed = 1) { Capture(() => session = new Session(data, seed)); }
 
+    /// <summary>
+    /// The main menu's keys that show the song.
+    /// </summary>
+    public static readonly string[] SongKeys = { "up", "up", "down", "down", "left", "right", "left", "right", "key B", "key A" };
+
     public MainMenu menu => session.scene.mainMenu;
     public Battle battle => session.scene.battle;
 

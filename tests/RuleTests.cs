@@ -132,12 +132,12 @@ public class RuleTests
         found.SetValue(null, false);
         SteamAPI.failingCalls = 3;
         using Play play = new Play();
-        Assert.Contains("steam: score 9 991", play.Do("key A"));
+        Assert.Contains("steam: score 9 991", play.Do(Play.SongKeys));
 
         found.SetValue(null, false);
         SteamAPI.failingCalls = 11;
         play.Restart();
-        Assert.DoesNotContain("steam: score", play.Do("key A"));
+        Assert.DoesNotContain("steam: score", play.Do(Play.SongKeys));
         SteamAPI.failingCalls = 0;
     }
 }
