@@ -85,6 +85,7 @@ public class MainMenu : Main
     //Options stuff
     public Image controlsImage;
     private int currentControls;
+    private Coroutine controlCycle;
     public bool mouseControl;
     //Song Title
     public Image b;
@@ -238,12 +239,12 @@ public class MainMenu : Main
                 cursorOffset = -460;
                 LogoVisible(false);
                 // Rebuilds the resolution list each time Options opens. It keeps only entries of
-                // at least 1024×576, without duplicates, and records the index of the one that
+                // at least 1024×576, without duplicate sizes, and records the index of the one that
                 // matches the current screen size.
                 resolutions.Clear();
                 foreach (Resolution res in Screen.resolutions)
                 {
-                    if (res.width >= 1024 && res.height >= 576 && !resolutions.Contains(res))
+                    if (res.width >= 1024 && res.height >= 576 && !resolutions.Exists(r => r.width == res.width && r.height == res.height))
 					{
 						resolutions.Add(res);
                         if (res.width == Screen.width && res.height == Screen.height)
@@ -271,8 +272,10 @@ public class MainMenu : Main
                 menuHandler.Place((int)UIElement.Apply, Vector3.right * 200 + Vector3.up * -230);
                 gameScreen = nextScreen;
                 // Starts cycling the controls image. The coroutine stops by itself once gameScreen
-                // is no longer Options.
-                StartCoroutine(ControlCycle());
+                // is no longer Options; one still waiting from a visit under a second ago is stopped.
+                if (controlCycle != null)
+                    StopCoroutine(controlCycle);
+                controlCycle = StartCoroutine(ControlCycle());
                 if (!mouseControl)
                     UpdateCursor();
                 break;
@@ -1318,8 +1321,8 @@ public class MainMenu : Main
 
     public void Tweet()
     {
-        // Spaces are replaced with "+" for the URL query. No other characters are escaped.
-        Application.OpenURL("https://twitter.com/intent/tweet?text=" + tweetMessage.Replace(" ", "+") + "+%23SocialJusticeWarriors&url=http%3A%2F%2Frenravex.example%2FSJW&related=renravex");
+        // The message is escaped for the URL query, with spaces as "+".
+        Application.OpenURL("https://twitter.com/intent/tweet?text=" + Uri.EscapeDataString(tweetMessage).Replace("%20", "+") + "+%23SocialJusticeWarriors&url=http%3A%2F%2Frenravex.example%2FSJW&related=renravex");
     }
 
     public void Screenshot()
