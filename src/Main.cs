@@ -18,7 +18,7 @@ public class Main : MonoBehaviour {
 		// Create a texture the size of the capture area, RGB24 format
 		Texture2D tex = new Texture2D((int)screenshotDimensions.width, (int)screenshotDimensions.height, TextureFormat.RGB24, false);
 		// Only valid after WaitForEndOfFrame, once the frame is fully rendered.
-		tex.ReadPixels((Rect)screenshotDimensions, 0, 0);
+		tex.ReadPixels(screenshotDimensions, 0, 0);
 		tex.Apply();
 		
 		// Encode texture into PNG

@@ -58,7 +58,7 @@ public class MenuHandler : MonoBehaviour
         // must be below texts.Length.
         for (int i = 0; i < texts.Length; i++)
         {
-            newObject = Object.Instantiate(TextObject) as GameObject;
+            newObject = Object.Instantiate(TextObject);
             newObject.transform.SetParent(menuParent.transform.FindChild("Texts").transform, false);
             texts[i] = newObject.GetComponent<Text>();
         }
@@ -68,7 +68,7 @@ public class MenuHandler : MonoBehaviour
         // images.Length.
         for (int i = 0; i < images.Length; i++)
         {
-            newObject = Object.Instantiate(ImageObject) as GameObject;
+            newObject = Object.Instantiate(ImageObject);
             newObject.transform.SetParent(menuParent.transform.FindChild("Images").transform, false);
             images[i] = newObject.GetComponent<Image>();
         }
@@ -93,7 +93,7 @@ public class MenuHandler : MonoBehaviour
         switch(type)
         {
             case UIType.MainTextButton:
-                newObject = Object.Instantiate(MainTextButtonObject) as GameObject;
+                newObject = Object.Instantiate(MainTextButtonObject);
                 newObject.name = elementName;
                 newObject.transform.SetParent(menuParent.transform, false);
 
@@ -108,7 +108,7 @@ public class MenuHandler : MonoBehaviour
                 mainButtons.Add(newObject.GetComponent<Button>());
                 break;
             case UIType.TextButton:
-                newObject = Object.Instantiate(TextButtonObject) as GameObject;
+                newObject = Object.Instantiate(TextButtonObject);
                 newObject.name = elementName;
                 newObject.transform.SetParent(menuParent.transform, false);
 
@@ -118,7 +118,7 @@ public class MenuHandler : MonoBehaviour
                 UIelements.Add(element, newObject);
                 break;
             case UIType.TabButton:
-                newObject = Object.Instantiate(TabButtonObject) as GameObject;
+                newObject = Object.Instantiate(TabButtonObject);
                 newObject.name = elementName;
                 newObject.transform.SetParent(menuParent.transform, false);
 
@@ -128,7 +128,7 @@ public class MenuHandler : MonoBehaviour
                 UIelements.Add(element, newObject);
                 break;
                 case UIType.ColorButton:
-                newObject = Object.Instantiate(ColorButtonObject) as GameObject;
+                newObject = Object.Instantiate(ColorButtonObject);
                 newObject.name = elementName;
                 newObject.transform.SetParent(menuParent.transform, false);
 
@@ -138,7 +138,7 @@ public class MenuHandler : MonoBehaviour
                 UIelements.Add(element, newObject);
                 break;
             case UIType.Increment:
-                newObject = Object.Instantiate(IncrementObject) as GameObject;
+                newObject = Object.Instantiate(IncrementObject);
                 newObject.name = elementName;
                 newObject.transform.SetParent(menuParent.transform, false);
 
@@ -149,7 +149,7 @@ public class MenuHandler : MonoBehaviour
                 UIelements.Add(element, newObject);
                 break;
             case UIType.NumIncrement:
-                newObject = Object.Instantiate(NumIncrementObject) as GameObject;
+                newObject = Object.Instantiate(NumIncrementObject);
                 newObject.name = elementName;
                 newObject.transform.SetParent(menuParent.transform, false);
 
@@ -160,7 +160,7 @@ public class MenuHandler : MonoBehaviour
                 UIelements.Add(element, newObject);
                 break;
             case UIType.ColorIncrement:
-                newObject = Object.Instantiate(ColorIncrementObject) as GameObject;
+                newObject = Object.Instantiate(ColorIncrementObject);
                 newObject.name = elementName;
                 newObject.transform.SetParent(menuParent.transform, false);
 
@@ -170,7 +170,7 @@ public class MenuHandler : MonoBehaviour
                 UIelements.Add(element, newObject);
                 break;
             case UIType.Slider:
-                newObject = Object.Instantiate(SliderObject) as GameObject;
+                newObject = Object.Instantiate(SliderObject);
                 newObject.name = elementName;
                 newObject.transform.SetParent(menuParent.transform, false);
 
@@ -183,7 +183,7 @@ public class MenuHandler : MonoBehaviour
                 newObject.GetComponent<Slider>().value = startValue;
                 break;
             case UIType.DiscreteSlider:
-                newObject = Object.Instantiate(SliderObject) as GameObject;
+                newObject = Object.Instantiate(SliderObject);
                 newObject.name = elementName;
                 newObject.transform.SetParent(menuParent.transform, false);
 
@@ -197,7 +197,7 @@ public class MenuHandler : MonoBehaviour
                 newObject.GetComponent<Slider>().value = startValue;
                 break;
             case UIType.Checkbox:
-                newObject = Object.Instantiate(CheckboxObject) as GameObject;
+                newObject = Object.Instantiate(CheckboxObject);
                 newObject.name = elementName;
                 newObject.transform.SetParent(menuParent.transform, false);
 
@@ -220,7 +220,7 @@ public class MenuHandler : MonoBehaviour
                 UIelements.Add(element, newObject);
                 break;
             case UIType.Dropdown:
-                newObject = Object.Instantiate(DropdownObject) as GameObject;
+                newObject = Object.Instantiate(DropdownObject);
                 newObject.name = elementName;
                 newObject.transform.SetParent(menuParent.transform, false);
 
@@ -229,7 +229,7 @@ public class MenuHandler : MonoBehaviour
                 UIelements.Add(element, newObject);
                 break;
             case UIType.ScrollbarVert:
-                newObject = Object.Instantiate(ScrollbarObject) as GameObject;
+                newObject = Object.Instantiate(ScrollbarObject);
                 newObject.name = elementName;
                 newObject.transform.SetParent(menuParent.transform, false);
 
@@ -238,7 +238,7 @@ public class MenuHandler : MonoBehaviour
                 UIelements.Add(element, newObject);
                 break;
             case UIType.ButtonGroup:
-                menuGroupObject = Object.Instantiate(MenuGroupObject) as GameObject;
+                menuGroupObject = Object.Instantiate(MenuGroupObject);
                 menuGroupObject.name = elementName;
                 menuGroupObject.transform.SetParent(menuParent.transform, false);
 
@@ -249,7 +249,7 @@ public class MenuHandler : MonoBehaviour
 
                 for (int i = 0; i < (int)startValue; i++)
                 {
-                    menuGroup.groupObject[i] = Object.Instantiate(TextButtonObject) as GameObject;
+                    menuGroup.groupObject[i] = Object.Instantiate(TextButtonObject);
                     menuGroup.groupObject[i].name = i.ToString();
                     menuGroup.groupObject[i].transform.SetParent(menuGroupObject.transform, false);
                     // Widen each button by one and a half times its prefab width, so a 100-wide
@@ -270,7 +270,7 @@ public class MenuHandler : MonoBehaviour
                 UIelements.Add(element, menuGroupObject);
                 break;
             case UIType.ToggleGroup:
-                menuGroupObject = Object.Instantiate(MenuGroupObject) as GameObject;
+                menuGroupObject = Object.Instantiate(MenuGroupObject);
                 menuGroupObject.name = elementName;
                 menuGroupObject.transform.SetParent(menuParent.transform, false);
 
@@ -279,7 +279,7 @@ public class MenuHandler : MonoBehaviour
 
                 for (int i = 0; i < (int)startValue; i++)
                 {
-                    menuGroup.groupObject[i] = Object.Instantiate(CheckboxObject) as GameObject;
+                    menuGroup.groupObject[i] = Object.Instantiate(CheckboxObject);
                     menuGroup.groupObject[i].name = i.ToString();
                     menuGroup.groupObject[i].transform.SetParent(menuGroupObject.transform, false);
                     menuGroup.groupObject[i].transform.localPosition = new Vector3(0, menuGroup.groupObject[i].GetComponent<RectTransform>().sizeDelta.y * -1.05f * i, 0);
