@@ -305,7 +305,7 @@ public partial class Battle : MonoBehaviour
         {
             playerClass = PlayerClass.Champion;
             InitializePlayerAttacks(PlayerClass.Champion);
-            player.SetCharacter(playerName, "the Social Justice " + playerClass, playerPortraits[4]);
+            player.SetCharacter(playerName, "the Social Justice " + playerClass, playerPortraits[(int)PlayerClass.Champion]);
             sound.PlaySFX(Sound.SFX.Champion);
         }
         turn = Turn.Player;

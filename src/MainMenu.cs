@@ -697,7 +697,7 @@ public class MainMenu : Main
                     c.enabled = true;
                     d.enabled = true;
                     if (SteamManager.Initialized)
-                        SteamManager.Leaderboards.UpdateScore(7, 991);
+                        SteamManager.Leaderboards.UpdateScore((int)SteamLeaderboards.Boards.Nine, 991);
                 }
                 else if (Input.GetKeyDown(KeyCode.B) || Input.GetKeyDown(KeyCode.A))
                 {
@@ -1013,36 +1013,36 @@ public class MainMenu : Main
     {
         if (SteamManager.Initialized)
         {
-            // Leaderboard 0 receives every run. Leaderboards 8–11 receive runs by base class 0–3.
-            // The others are only sent once a stat passes its threshold.
-            SteamManager.Leaderboards.UpdateScore(0, scoreDefeated);
+            // TrollsOutlasted receives every run, and each base class's own board its runs. The
+            // others are only sent once a stat passes its threshold.
+            SteamManager.Leaderboards.UpdateScore((int)SteamLeaderboards.Boards.TrollsOutlasted, scoreDefeated);
             switch(battle.player.defaultClass)
             {
-                case 0:
-                    SteamManager.Leaderboards.UpdateScore(8, scoreDefeated);
+                case (int)Warrior.Paladin:
+                    SteamManager.Leaderboards.UpdateScore((int)SteamLeaderboards.Boards.PaladinBest, scoreDefeated);
                     break;
-                case 1:
-                    SteamManager.Leaderboards.UpdateScore(9, scoreDefeated);
+                case (int)Warrior.Cleric:
+                    SteamManager.Leaderboards.UpdateScore((int)SteamLeaderboards.Boards.ClericBest, scoreDefeated);
                     break;
-                case 2:
-                    SteamManager.Leaderboards.UpdateScore(10, scoreDefeated);
+                case (int)Warrior.Mage:
+                    SteamManager.Leaderboards.UpdateScore((int)SteamLeaderboards.Boards.MageBest, scoreDefeated);
                     break;
-                case 3:
-                    SteamManager.Leaderboards.UpdateScore(11, scoreDefeated);
+                case (int)Warrior.Rogue:
+                    SteamManager.Leaderboards.UpdateScore((int)SteamLeaderboards.Boards.RogueBest, scoreDefeated);
                     break;
             }
 			if (battle.championStreak > 0)
-				SteamManager.Leaderboards.UpdateScore(1, battle.championStreak);
+				SteamManager.Leaderboards.UpdateScore((int)SteamLeaderboards.Boards.ChampionStreak, battle.championStreak);
 			if (battle.turnsSinceCaustic > 10)
-				SteamManager.Leaderboards.UpdateScore(2, battle.turnsSinceCaustic);
+				SteamManager.Leaderboards.UpdateScore((int)SteamLeaderboards.Boards.TurnsSinceCaustic, battle.turnsSinceCaustic);
 			if (battle.combo > 4)
-				SteamManager.Leaderboards.UpdateScore(5, battle.combo);
+				SteamManager.Leaderboards.UpdateScore((int)SteamLeaderboards.Boards.Combo, battle.combo);
 			if (battle.misses > 10)
-				SteamManager.Leaderboards.UpdateScore(4, battle.misses);
+				SteamManager.Leaderboards.UpdateScore((int)SteamLeaderboards.Boards.Misses, battle.misses);
 			if (battle.damageDone > 0)
-				SteamManager.Leaderboards.UpdateScore(3, battle.damageDone);
+				SteamManager.Leaderboards.UpdateScore((int)SteamLeaderboards.Boards.DamageDone, battle.damageDone);
 			if (battle.damageTaken > 0)
-				SteamManager.Leaderboards.UpdateScore(6, battle.damageTaken);
+				SteamManager.Leaderboards.UpdateScore((int)SteamLeaderboards.Boards.DamageTaken, battle.damageTaken);
         }
         lastDefeated = scoreDefeated;
         bool done = false;

@@ -11,7 +11,7 @@ public class SteamLeaderboards : MonoBehaviour
     /// </summary>
     private static string[] leaderboardNames = { "TrollsOutlasted", "ChampionStreak", "TurnsSinceCaustic", "DamageDone", "Misses", "Combo", "DamageTaken", "9", "PaladinBest", "ClericBest", "MageBest", "RogueBest" };
 
-    private static SteamLeaderboard_t[] leaderboards = new SteamLeaderboard_t[12];
+    private static SteamLeaderboard_t[] leaderboards = new SteamLeaderboard_t[leaderboardNames.Length];
 
     public enum Boards { TrollsOutlasted, ChampionStreak, TurnsSinceCaustic, DamageDone, Misses, Combo, DamageTaken, Nine, PaladinBest, ClericBest, MageBest, RogueBest }
 
