@@ -499,26 +499,26 @@ public class Riddle
                     // taken from trollHealth x and y. Example: if the base x is 80 and patience is
                     // 60, it is boosted by 20. An out-of-range selection leaves trollType
                     // unchanged, so its current base values are applied instead.
-                    int average = (int)battle.trollHealth[(int)battle.trollType].x;
+                    int target = (int)battle.trollHealth[(int)battle.trollType].x;
 
-                    if (battle.opponent.patience.health > average)
+                    if (battle.opponent.patience.health > target)
                     {
-                        battle.opponent.patience.Damage(battle.opponent.patience.health - average);
+                        battle.opponent.patience.Damage(battle.opponent.patience.health - target);
                     }
                     else
                     {
-                        battle.opponent.patience.Boost(average - battle.opponent.patience.health);
+                        battle.opponent.patience.Boost(target - battle.opponent.patience.health);
                     }
 
-                    average = (int)battle.trollHealth[(int)battle.trollType].y;
+                    target = (int)battle.trollHealth[(int)battle.trollType].y;
 
-                    if (battle.opponent.rep.health > average)
+                    if (battle.opponent.rep.health > target)
                     {
-                        battle.opponent.rep.Damage(battle.opponent.rep.health - average);
+                        battle.opponent.rep.Damage(battle.opponent.rep.health - target);
                     }
                     else
                     {
-                        battle.opponent.rep.Boost(average - battle.opponent.rep.health);
+                        battle.opponent.rep.Boost(target - battle.opponent.rep.health);
                     }
                     break;
                 }
